@@ -28,14 +28,14 @@ public class PlayerMovement : MonoBehaviour {
 		float movement = Input.GetAxis("Horizontal");
 		// Once Score is disabled on a win or game over, the player is no longer pushed or steered.
 		if ((SCR.enabled) == true) {
-			Rb.AddForce(0,0,ForwardMovementForce * Time.deltaTime);
+			Rb.AddForce(0,0,ForwardMovementForce * Time.fixedDeltaTime);
 			// GetAxis is smoothed, so only full left or right input steers. Values in between
 			// apply no sideways force.
 			if (movement == 1){
-				Rb.AddForce(SidewayMovementForce * Time.deltaTime, 0, 0, ForceMode.VelocityChange);
+				Rb.AddForce(SidewayMovementForce * Time.fixedDeltaTime, 0, 0, ForceMode.VelocityChange);
 			}
 			if (movement == -1){
-				Rb.AddForce(-SidewayMovementForce * Time.deltaTime, 0, 0, ForceMode.VelocityChange);
+				Rb.AddForce(-SidewayMovementForce * Time.fixedDeltaTime, 0, 0, ForceMode.VelocityChange);
 			}
 			// Vérification de la tombbée du joueur
 			if (Rb.position.y < -2f) {

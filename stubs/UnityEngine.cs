@@ -29,14 +29,14 @@ namespace UnityEngine {
 		}
 		public void Invoke(string name, float seconds) => Engine.Invokes.Add((this, name, Time.frameCount + (int)Math.Round(seconds / Time.deltaTime)));
 	}
-	// The engine's loop: one fixed step a frame, the host's physics between FixedUpdate and Update
+	// The engine's loop: the frame's fixed steps, the host's physics between FixedUpdate and Update
 	public static class Engine {
 		public static List<Component> Objects = new();
 		public static List<(MonoBehaviour b, string name, int due)> Invokes = new();
 		static List<MonoBehaviour> Live() => Objects.OfType<MonoBehaviour>().Where(b => b.enabled).ToList();
 		public static void Frame(Action physics) {
 			Time.frameCount++;
-			foreach (var b in Live()) b.Send("FixedUpdate");
+			for (var f = 0f; f < Time.deltaTime; f += Time.fixedDeltaTime) foreach (var b in Live()) b.Send("FixedUpdate");
 			// A scene loaded meanwhile drops the rest
 			foreach (var i in Invokes.FindAll(i => i.due <= Time.frameCount)) if (Invokes.Remove(i)) i.b.Send(i.name);
 			physics();
@@ -44,7 +44,7 @@ namespace UnityEngine {
 		}
 	}
 	public static class Time {
-		public static float deltaTime = 0.02f;
+		public static float deltaTime = 0.02f, fixedDeltaTime = 0.02f;
 		public static int frameCount;
 	}
 	public static class Input {
@@ -59,7 +59,7 @@ namespace UnityEngine {
 		public Vector3 velocity;
 		public Vector3 position => transform.position;
 		// Force as on mass 1 over one step
-		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) => velocity += new Vector3(x, y, z) * (mode == ForceMode.Force ? Time.deltaTime : 1);
+		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) => velocity += new Vector3(x, y, z) * (mode == ForceMode.Force ? Time.fixedDeltaTime : 1);
 	}
 	public class Collider : Component { public string tag; }
 	public class Collision { public Collider collider; }

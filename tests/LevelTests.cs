@@ -13,6 +13,10 @@ public class LevelTests {
 		Assert.Equal(0, P.z);
 		Level.Run(10, 0);
 		Assert.Equal(6, Level.Player.velocity.z, 3);
+		Time.deltaTime = 0.04f;
+		Level.Main("55:0");
+		Time.deltaTime = 0.02f;
+		Assert.Equal(6, Level.Player.velocity.z, 3);
 	}
 
 	[Fact] public void SteersOnlyOnFullAxis() {
