@@ -37,9 +37,10 @@ public class GameManager : MonoBehaviour {
 		SceneManager.LoadScene(SceneManager.GetActiveScene().name);
 	}
 	/// <summary>
-	/// There is no Ended guard and no restart here, so the level stays loaded after a win.
+	/// There is no restart here, so the level stays loaded after a win.
 	/// </summary>
 	public void Win() {
+		if (Ended) return;
 		Text.enabled = false;
 		Text.ScoreText.text = "You Win !";
 		Debug.Log("You Win !");
