@@ -27,7 +27,7 @@ public class PlayerMovement : MonoBehaviour {
 		// Variable pour récupérer le Axis Horizontal des input
 		float movement = Input.GetAxis("Horizontal");
 		// Once Score is disabled on a win or game over, the player is no longer pushed or steered.
-		if ((SCR.enabled) == true) {
+		if (SCR.enabled) {
 			Rb.AddForce(0,0,ForwardMovementForce * Time.fixedDeltaTime);
 			// GetAxis is smoothed, so only full left or right input steers. Values in between
 			// apply no sideways force.
