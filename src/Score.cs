@@ -18,7 +18,7 @@ public class Score : MonoBehaviour {
 		Vector3 position = Player.position;
 		// Position z of 123 shows "12". While z is zero or negative, the last text stays.
 		if (position.z > 0) {
-			ScoreText.text = (Player.position.z/10).ToString("0");
+			ScoreText.text = (position.z/10).ToString("0");
 		}
 	}
 }
